@@ -30,7 +30,7 @@ public class PopupAni : MonoBehaviour {
 		TweenParms parms = new TweenParms();
 		// Half a unit above the camera centre, keeping the popup's own depth.
 		parms.Prop("position", new Vector3(camera_pos.x,camera_pos.y+0.5f,transform.position.z));
-		parms.Prop("rotation", new Vector3(0,0,0));
+		parms.Prop("rotation", Vector3.zero);
 		parms.Prop("localScale", new Vector3(1,1,1));
 		parms.Ease(EaseType.EaseInOutBack);
 		HOTween.To(transform, 1, parms);
@@ -38,7 +38,7 @@ public class PopupAni : MonoBehaviour {
 	public void AnimationOut(){
 		TweenParms parms = new TweenParms();
 		parms.Prop("position", new Vector3(0,10,transform.position.z));
-		parms.Prop("rotation", new Vector3(0,0,0));
+		parms.Prop("rotation", Vector3.zero);
 		parms.Prop("localScale", new Vector3(1,1,1));
 		parms.Ease(EaseType.EaseOutBounce);
 		// Deactivates only once the exit tween ends.
